@@ -137,7 +137,7 @@ namespace PES2016EditCrypter
             {
                 byte[] result = new byte[2 * 1024 * 1024]; // 2Mb Buffer
                 uint lenght = 0;
-                while (!compressor.IsNeedingInput)
+                while (!compressor.IsFinished)
                 {
                     // The buffer is reused on each call, so only the bytes produced this round are
                     // appended.

@@ -28,7 +28,9 @@ namespace PES2016EditCrypter.Tests
         [Fact]
         public void ZlibWritesTheWrapperAndUnzlibGivesTheInputBack()
         {
-            byte[] input = Encoding.ASCII.GetBytes(string.Concat(Enumerable.Repeat("team data ", 100)));
+            // Random bytes deflate to just over the 2 MB buffer that ZLIBFile fills at a time.
+            byte[] input = new byte[2100000];
+            new Random(1).NextBytes(input);
             byte[] zlibed = call("ZLIBFile", input);
 
             Assert.Equal(new byte[] { 0x00, 0x10, 0x01, 0x57, 0x45, 0x53, 0x59, 0x53 }, zlibed.Take(8).ToArray());

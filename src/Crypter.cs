@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 
 namespace PES2016EditCrypter
 {
@@ -46,15 +47,12 @@ namespace PES2016EditCrypter
                 rolling[i & 63] ^= plain[64 + i];
 
             xorStream(output, 320, 176, blockKey(rolling, 176));
-            long descSize = BitConverter.ToUInt32(plain, 392);
-            long logoSize = BitConverter.ToUInt32(plain, 388);
-            long dataSize = BitConverter.ToUInt32(plain, 384);
-            long serialSize = BitConverter.ToUInt32(plain, 396) * 2L;
-            if (496 + descSize + logoSize + dataSize + serialSize > input.Length)
+            // descSize, logoSize, dataSize and serialLength UTF-16 characters, in block order.
+            long[] sizes = { BitConverter.ToUInt32(plain, 392), BitConverter.ToUInt32(plain, 388), BitConverter.ToUInt32(plain, 384), BitConverter.ToUInt32(plain, 396) * 2L };
+            if (496 + sizes.Sum() > input.Length)
                 throw new Exception("Not a save file !!");
 
             int offset = 496;
-            long[] sizes = { descSize, logoSize, dataSize, serialSize };
             for (int n = 0; n < 4; n++)
             {
                 xorStream(output, offset, (int)sizes[n], blockKey(rolling, n));

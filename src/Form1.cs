@@ -143,9 +143,6 @@ namespace PES2016EditCrypter
                     // appended.
                     int compressedBytes = compressor.Deflate(result);
                     memStream.Write(result, 0, compressedBytes);
-
-                    if (compressor.IsFinished)
-                        break;
                 }
                 compressor.Reset();
 

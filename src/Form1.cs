@@ -33,8 +33,8 @@ namespace PES2016EditCrypter
 
         private void dropBox_decrypt_DragEnter(object sender, DragEventArgs e)
         {
-            // Any dragged data is accepted, not only file drops.
-            e.Effect = DragDropEffects.All;
+            // Only file drops are accepted; other data would reach DragDrop with no file list.
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.All : DragDropEffects.None;
         }
 
         private void dropBox_decrypt_DragDrop(object sender, DragEventArgs e)
@@ -53,7 +53,7 @@ namespace PES2016EditCrypter
 
         private void dropBox_encrypt_DragEnter(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.All;
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.All : DragDropEffects.None;
         }
 
         private void dropBox_encrypt_DragDrop(object sender, DragEventArgs e)
@@ -68,7 +68,7 @@ namespace PES2016EditCrypter
 
         private void dropBox_unzlib_DragEnter(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.All;
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.All : DragDropEffects.None;
         }
 
         private void dropBox_unzlib_DragDrop(object sender, DragEventArgs e)
@@ -84,7 +84,7 @@ namespace PES2016EditCrypter
 
         private void dropBox_zlib_DragEnter(object sender, DragEventArgs e)
         {
-            e.Effect = DragDropEffects.All;
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.All : DragDropEffects.None;
         }
         private void dropBox_zlib_DragDrop(object sender, DragEventArgs e)
         {

@@ -106,14 +106,14 @@ namespace PES2016EditCrypter
                 // Header as ZLIBFile writes it: bytes 0-7 are a fixed prefix and are not checked
                 // here. Bytes 8-11 hold the zlib stream length from byte 16, and bytes 12-15 the
                 // inflated size.
-                int rawsize = Convert.ToInt32(BitConverter.ToUInt32(filetounzlib, 8));
-                int compressed_size = Convert.ToInt32(BitConverter.ToUInt32(filetounzlib, 12));
+                int compressed_size = Convert.ToInt32(BitConverter.ToUInt32(filetounzlib, 8));
+                int rawsize = Convert.ToInt32(BitConverter.ToUInt32(filetounzlib, 12));
                 // Any failure becomes the generic exception below, and the original is not kept.
                 // This covers input under 16 bytes and a field above int.MaxValue.
-                uncomp.SetInput(filetounzlib, 16, rawsize);
+                uncomp.SetInput(filetounzlib, 16, compressed_size);
                 // Output is sized from the header, not from what Inflate returns, so bytes it does
                 // not produce stay zero.
-                byte[] data = new byte[compressed_size];
+                byte[] data = new byte[rawsize];
                 uncomp.Inflate(data);
                 output = data;
             }

@@ -135,23 +135,23 @@ namespace PES2016EditCrypter
 
             using (var memStream = new MemoryStream())
             {
-                byte[] result = new byte[2 * 1024 * 1024]; // 2Mb Buffer
-                uint lenght = 0;
+                byte[] buffer = new byte[2 * 1024 * 1024]; // 2Mb Buffer
+                uint compressedSize = 0;
                 while (!compressor.IsFinished)
                 {
                     // The buffer is reused on each call, so only the bytes produced this round are
                     // appended.
-                    int compressedBytes = compressor.Deflate(result);
-                    memStream.Write(result, 0, compressedBytes);
+                    int compressedBytes = compressor.Deflate(buffer);
+                    memStream.Write(buffer, 0, compressedBytes);
                 }
                 compressor.Reset();
 
 
-                lenght = (uint)memStream.Length;
+                compressedSize = (uint)memStream.Length;
                 // Example: 100 input bytes that deflate to 40 give 40 at bytes 8-11, 100 at 12-15
                 // and a 56-byte file.
                 byte[] magicBytes = new byte[] { 0x00, 0x10, 0x01, 0x57, 0x45, 0x53, 0x59, 0x53 };
-                byte[] sizeBytes = BitConverter.GetBytes(lenght); // 8, 9, 10, 11
+                byte[] sizeBytes = BitConverter.GetBytes(compressedSize); // 8, 9, 10, 11
                 byte[] originalSizeBytes = BitConverter.GetBytes(originalSize); // 12, 13, 14, 15;
                 byte[] output = memStream.ToArray();
 

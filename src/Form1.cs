@@ -113,9 +113,8 @@ namespace PES2016EditCrypter
                 uncomp.SetInput(filetounzlib, 16, compressed_size);
                 // Output is sized from the header, not from what Inflate returns, so bytes it does
                 // not produce stay zero.
-                byte[] data = new byte[rawsize];
-                uncomp.Inflate(data);
-                output = data;
+                output = new byte[rawsize];
+                uncomp.Inflate(output);
             }
             catch
             {
